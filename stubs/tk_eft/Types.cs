@@ -26,7 +26,7 @@ namespace tk_eft
     {
         readonly List<Application> list;
 
-        public Applications(List<Application> list)
+        internal Applications(List<Application> list)
         {
             this.list = list;
         }
@@ -44,15 +44,15 @@ namespace tk_eft
     /// </summary>
     public static class ExceptionCodes
     {
-        public const int Ok = 0;
-        public const int NotConnected = 1001;
-        public const int CommandPending = 1002;
-        public const int ShiftNotOpen = 1003;
-        public const int Aborted = 1004;
-        public const int NothingToCommit = 1005;
-        public const int NothingToAbort = 1006;
-        public const int InvalidData = 1007;
-        public const int UnknownApplication = 1008;
+        internal const int Ok = 0;
+        internal const int NotConnected = 1001;
+        internal const int CommandPending = 1002;
+        internal const int ShiftNotOpen = 1003;
+        internal const int Aborted = 1004;
+        internal const int NothingToCommit = 1005;
+        internal const int NothingToAbort = 1006;
+        internal const int InvalidData = 1007;
+        internal const int UnknownApplication = 1008;
 
         public static string ErrorText(int code, int language)
         {
