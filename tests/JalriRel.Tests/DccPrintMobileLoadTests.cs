@@ -13,13 +13,6 @@ namespace JalriRel.Tests
             return Globals.frmDCC;
         }
 
-        void Run(Form form, string button, string completion)
-        {
-            int done = CountLogged(completion);
-            Click(form, button);
-            WaitFor(() => CountLogged(completion) > done);
-        }
-
         [Fact]
         public void DccPhaseOneShowsTheRateThenPaysInTheCardsCurrency()
         {

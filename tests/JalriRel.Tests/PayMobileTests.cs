@@ -28,7 +28,7 @@ namespace JalriRel.Tests
         void WaitForResult(Form form)
         {
             WaitFor(() => Get<GroupBox>(form, "gbTrxResult").Visible);
-            WaitFor(() => CountLogged("Commit Request") == CountLogged("Completed: 4(Commit)"));
+            WaitForAutoCommit();
         }
 
         DataGridView Coupons(Form form)

@@ -14,14 +14,6 @@ namespace JalriRel.Tests
             return Globals.frmIFSF;
         }
 
-        void Run(Form form, string button, string completion)
-        {
-            int done = CountLogged(completion);
-            Click(form, button);
-            WaitFor(() => CountLogged(completion) > done);
-            WaitFor(() => CountLogged("Commit Request") == CountLogged("Completed: 4(Commit)"));
-        }
-
         static string Text(Form form, string name)
         {
             return Get<TextBox>(form, name).Text;

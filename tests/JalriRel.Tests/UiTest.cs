@@ -118,22 +118,30 @@ namespace JalriRel.Tests
             WaitFor(() => Logged("Command Completed: 1(Open)"));
         }
 
-        /// <summary>Runs a transaction and waits for its completion (and auto commit).</summary>
+        /// <summary>Runs a transaction and waits for its completion, with or without error.</summary>
         protected void Transaction(string amount)
         {
-            int done = CountLogged("Completed: 3(") + CountLogged("Command 3(");
             SetText(Main, "tbAmount", amount);
-            Click(Main, "btTransaction");
-            WaitFor(() => CountLogged("Completed: 3(") + CountLogged("Command 3(") > done);
-            if (Logged("Commit Request"))
-                WaitFor(() => CountLogged("Commit Request") == CountLogged("Completed: 4(Commit)"));
+            Run(Main, "btTransaction", "3(Transaction)");
+        }
+
+        protected void WaitForAutoCommit()
+        {
+            WaitFor(() => CountLogged("Commit Request") <= CountLogged("Completed: 4(Commit)"));
+        }
+
+        /// <summary>Clicks a button and waits for the completion it logs (and an auto commit).</summary>
+        protected void Run(Control form, string button, string completion)
+        {
+            int done = CountLogged(completion);
+            Click(form, button);
+            WaitFor(() => CountLogged(completion) > done);
+            WaitForAutoCommit();
         }
 
         protected void Command(string button, string completion)
         {
-            int done = CountLogged(completion);
-            Click(Main, button);
-            WaitFor(() => CountLogged(completion) > done);
+            Run(Main, button, completion);
         }
     }
 }
