@@ -364,24 +364,21 @@ namespace tk_eft
             return ExceptionCodes.Ok;
         }
 
+        /// <summary>
+        /// Ends a transaction that waits for the card, or the currency choice after DCC phase 1.
+        /// </summary>
         public int Abort()
         {
-            if (waitingTrx == 0 && DccMode == 2)
+            if (waitingTrx == 0 && DccMode != 2)
+            {
+                ExceptionMessage = ExceptionCodes.ErrorText(ExceptionCodes.NothingToAbort, 0);
+                return ExceptionCodes.NothingToAbort;
+            }
+            if (waitingTrx == 0)
             {
                 DccMode = 0;
                 pending = true;
                 SetStatus(3);
-                Later(CommandDelay, delegate
-                {
-                    ClearResult();
-                    Finish(3, ExceptionCodes.Aborted, 4, "transaction aborted");
-                });
-                return 0;
-            }
-            if (waitingTrx == 0)
-            {
-                ExceptionMessage = ExceptionCodes.ErrorText(ExceptionCodes.NothingToAbort, 0);
-                return ExceptionCodes.NothingToAbort;
             }
             waitingTrx = 0;
             Raise(delegate
