@@ -526,8 +526,7 @@ namespace tk_eft
             if (DccMode == 5)
             {
                 lines.Add(FormatAmount(DccCurrency, DccAmount));
-                lines.Add("Rate: " + DccCurrency + " 1.00 = " + Currency + " "
-                    + (DccExrate / (decimal)Math.Pow(10, DccExrateExp)).ToString("F" + DccExrateExp, CultureInfo.InvariantCulture));
+                lines.Add("Rate: " + DccCurrency + " 1.00 = " + Currency + " " + FormatRate(DccExrate, DccExrateExp));
             }
             lines.Add(CardNumber);
             lines.Add(ApplicationName);
@@ -604,7 +603,7 @@ namespace tk_eft
                     List<string> lines = new List<string>();
                     lines.Add("EXCHANGE RATES");
                     foreach (string[] dcc in terminal.Dcc)
-                        lines.Add(dcc[0] + " " + (Convert.ToInt32(dcc[1]) / (decimal)Math.Pow(10, Convert.ToInt32(dcc[2]))).ToString(CultureInfo.InvariantCulture));
+                        lines.Add(dcc[0] + " " + FormatRate(Convert.ToInt32(dcc[1]), Convert.ToInt32(dcc[2])));
                     SetReceipt(lines.ToArray(), false);
                 }
                 else if (controlClass == 1 && command == 5)
@@ -760,6 +759,12 @@ namespace tk_eft
         static string FormatAmount(string currency, long amount)
         {
             return currency + " " + (amount / 100m).ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A rate with exp decimals: 10523, 4 gives "1.0523".</summary>
+        static string FormatRate(int rate, int exp)
+        {
+            return (rate / (decimal)Math.Pow(10, exp)).ToString("F" + exp, CultureInfo.InvariantCulture);
         }
 
         string[] TotalsLines(string title)
