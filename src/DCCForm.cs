@@ -175,11 +175,15 @@ namespace JalriRel
                     // This runs before the conversion, so the group is disabled even when the
                     // amount is not a number.
                     gbReserved.Enabled = false;
-                    // An empty or non-numeric amount throws here and is swallowed, so AmountOrig
-                    // is not assigned.
+                    // An empty or non-numeric amount throws here: it is reported, the group is
+                    // shown again for a correction, and nothing is sent.
                     Globals.eft.AmountOrig = Convert.ToInt32(tbOrigAmount.Text);
                 }
-                catch { }
+                catch {
+                    Globals.Display("*** Error *** in original Amount");
+                    UpdateDisplay();
+                    return;
+                }
             }
             else if (Globals.TransactionType == "credit")
             {
@@ -240,7 +244,11 @@ namespace JalriRel
                 try {
                     Globals.eft.AmountOrig = Convert.ToInt32(tbOrigAmount.Text);
                 }
-                catch { }
+                catch {
+                    Globals.Display("*** Error *** in original Amount");
+                    UpdateDisplay();
+                    return;
+                }
             }
             else if (Globals.TransactionType == "credit")
             {

@@ -714,8 +714,8 @@ namespace JalriRel
             // In async mode the command calls return at once. Results arrive through
             // OnCommandCompleteHandler, so a zero return only means the request was accepted.
             Globals.eft.Async           = 1;    // to run in asynchronous mode
-            // DeviceId, ECRId and Cashier are copied from Globals only here. Later edits in the
-            // text boxes change Globals, not the driver, unless a handler copies them across.
+            // DeviceId, ECRId and Cashier are copied from Globals here. Later edits in the text
+            // boxes go through the Globals setters, which pass them on to the driver.
             Globals.eft.DeviceId        = Globals.DeviceId;
             Globals.eft.ECRId           = Globals.EcrId;
             Globals.eft.Cashier         = Globals.Cashier;
@@ -988,8 +988,8 @@ namespace JalriRel
         private void btnClose_Click(object sender, System.EventArgs e)
         {
             Display ("Close ...");
-            // Copies the current field into the driver, because edits to tbDeviceId only reach
-            // Globals.
+            // Copies the current field into the driver once more; the Globals.DeviceId setter has
+            // already passed each edit on.
             Globals.eft.DeviceId = tbDeviceId.Text;
             int res = Globals.eft.Close();
             if ( res != 0 )

@@ -135,7 +135,7 @@ namespace JalriRel
                                         // walk stops there instead of running past the last
                                         // coupon. Rows added from the terminal hold 0, not null.
                                         if (dgwCoupons.Rows[i].Cells[1].Value == null) break;
-                                        if (dgwCoupons.Rows[i].Cells[3].Value.ToString() != "DELETE")
+                                        if (Convert.ToString(dgwCoupons.Rows[i].Cells[3].Value) != "DELETE")
                                         {
                                             couponCount++;
                                         }
@@ -149,7 +149,7 @@ namespace JalriRel
                                         String s;
                                         s = dgwCoupons.Rows[i].Cells[1].Value.ToString();
                                         paymitConsumerData.Amount = Convert.ToInt32(s.Trim());
-                                        paymitConsumerData.CouponReason = dgwCoupons.Rows[i].Cells[3].Value.ToString();
+                                        paymitConsumerData.CouponReason = Convert.ToString(dgwCoupons.Rows[i].Cells[3].Value);
                                     }
                                 }
                                 catch
@@ -464,13 +464,21 @@ namespace JalriRel
                     if (dgr.Cells[1].Value != null)
                     {
                         String s = dgr.Cells[1].Value.ToString();
-                        int amount = Convert.ToInt32(s.Trim());
-                        if (dgr.Cells[3].Value.ToString() == "")
+                        int amount = 0;
+                        try
+                        {
+                            amount = Convert.ToInt32(s.Trim());
+                        }
+                        catch
+                        {
+                            // cannot convert amount to integer: counted as 0, as when it is sent
+                        }
+                        if (Convert.ToString(dgr.Cells[3].Value) == "")
                         {
                             couponAmount = couponAmount + amount;
                         }
 
-                        if (dgr.Cells[3].Value.ToString() != "DELETE")
+                        if (Convert.ToString(dgr.Cells[3].Value) != "DELETE")
                         {
                             paymitConsumerData.CouponsCount++;
                         }

@@ -208,8 +208,8 @@ namespace JalriRel
         }
 
         /// <summary>
-        /// A non-numeric resource makes Convert.ToInt32 throw. The empty catch swallows that, and
-        /// the show request (10, 3) is still sent, using the DialogResource set last time.
+        /// A non-numeric resource makes Convert.ToInt32 throw. It is reported and the show request
+        /// (10, 3) is not sent.
         /// </summary>
         private void btShowDialog_Click(object sender, EventArgs e)
         {
@@ -219,13 +219,11 @@ namespace JalriRel
                 Globals.eft.DialogResource = dialogResource;
                 if (dialogResource == 100)
                 {
-                    // Both writes target the same property, so the second value replaces the first
-                    // one.
                     Globals.eft.WriteProperty(32,
                                               3,
                                               "CHF");
                     Globals.eft.WriteProperty(32,
-                                              3,
+                                              4,
                                               "25.80");
                 }
                 if (dialogResource == 101)
@@ -246,6 +244,8 @@ namespace JalriRel
             }
             catch
             {
+                Display("*** Error *** in Dialog Resource");
+                return;
             }
             DeviceControlRequest(10, 3);
         }

@@ -217,9 +217,9 @@ namespace JalriRel
                             // reads all lines of a PrintFile
                             while ((l = stmReadr.ReadLine()) != null)
                             {
-                                // ReadLine strips line breaks and nothing is added back, so the
-                                // lines "ab" and "cd" are sent as "abcd".
-                                text += l;
+                                // ReadLine strips the line break, so it is added back: the lines
+                                // "ab" and "cd" are sent as "ab\ncd\n".
+                                text += l + "\n";
                             }
                         }
                     }

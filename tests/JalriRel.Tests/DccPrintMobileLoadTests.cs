@@ -62,6 +62,15 @@ namespace JalriRel.Tests
 
             Get<ComboBox>(Main, "cbTransactionType").SelectedItem = "reserved";
             SetText(dcc, "tbTrxRefNum", "4711");
+            int sent = CountLogged("Transaction ...");
+            SetText(dcc, "tbOrigAmount", "");
+            Click(dcc, "btPhase1");
+            SetText(dcc, "tbOrigAmount", "5x");
+            Click(dcc, "btDCC");
+            Assert.Equal(sent, CountLogged("Transaction ..."));
+            Assert.Equal(2, CountLogged("*** Error *** in original Amount"));
+            GroupBox reserved = Get<GroupBox>(dcc, "gbReserved");
+            Assert.True(reserved.Visible && reserved.Enabled);
             SetText(dcc, "tbOrigAmount", "500");
             Run(dcc, "btDCC", "Completed: 4(Commit)");
             Assert.Contains("Orig. ref: 4711  amount: CHF 5.00", Receipt);
@@ -160,7 +169,7 @@ namespace JalriRel.Tests
                 Console.SetOut(stdout);
             }
             Assert.Equal("PrinterState = 0 (EFT_PRINTER_READY)", reply.Text);
-            Assert.Equal("HelloEFTHelloEFT" + Environment.NewLine, printed.ToString());
+            Assert.Equal("Hello\nEFT\nHello\nEFT\n" + Environment.NewLine, printed.ToString());
 
             Print(print, 3);
             Assert.Equal("PrinterState = 1 (EFT_PRINTER_INVALID_STATE)", reply.Text);

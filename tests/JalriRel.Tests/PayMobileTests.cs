@@ -76,16 +76,18 @@ namespace JalriRel.Tests
             grid.Rows[1].Cells[1].Value = "200";
             grid.Rows[1].Cells[3].Value = "DELETE";
             grid.Rows.Add(new object[] { "TEA2", 100, "CHF", "OTHER" });
+            grid.Rows.Add(new object[] { "MILK1", "1.5", "CHF", "" });
 
             Click(form, "btNoLoyalty");
             WaitForResult(form);
             Assert.Equal("Trx Ok", Get<Label>(form, "lbResult").Text);
             string[] sent = Requests(form).Where(l => l.StartsWith("-> ")).Skip(3).ToArray();
-            Assert.Equal(3, sent.Length);
+            Assert.Equal(4, sent.Length);
             Assert.Contains(";Function=36;", sent[0]);
-            Assert.Contains(";AvCoupons=2;DiscountAmt=300;", sent[0]);
+            Assert.Contains(";AvCoupons=3;DiscountAmt=300;", sent[0]);
             Assert.Contains(";CouponId=COFFEE10;Amt=300;", sent[1]);
             Assert.EndsWith(";CouponId=TEA2;Amt=100;Exp=2;Curr=CHF;CouponRejectReason=OTHER", sent[2]);
+            Assert.EndsWith(";CouponId=MILK1;Amt=0;Exp=2;Curr=CHF", sent[3]);
         }
 
         [Fact]

@@ -63,8 +63,8 @@ namespace JalriRel.Tests
             Assert.Equal(new object[] { "Dialog 101", "4", "HalloWallo" }, display.Items.Cast<object>());
 
             SetText(petrol, "tbDialogResource", "x");
-            Run(petrol, "btShowDialog", "Completed: 8(DeviceControl)");
-            Assert.Equal(new object[] { "Dialog 101" }, display.Items.Cast<object>());
+            Click(petrol, "btShowDialog");
+            Assert.Equal("*** Error *** in Dialog Resource", Log.Last());
 
             Run(petrol, "btCloseDialog", "Completed: 8(DeviceControl)");
             Assert.False(display.Visible);
