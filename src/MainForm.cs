@@ -19,7 +19,7 @@ namespace JalriRel
 		System.Windows.Forms.Label label4;
 		System.Windows.Forms.Label label5;
 		System.Windows.Forms.Label label6;
-		System.Windows.Forms.TextBox tbCassier;
+		System.Windows.Forms.TextBox tbCashier;
 		System.Windows.Forms.ComboBox cbLang;
         System.Windows.Forms.Label label7;
         System.Windows.Forms.GroupBox groupBox1;
@@ -38,7 +38,7 @@ namespace JalriRel
         System.Windows.Forms.Button btCommitNok;
         System.Windows.Forms.Button btCommitOk;
         System.Windows.Forms.CheckBox cbAutoCommit;
-        System.Windows.Forms.Button button1;
+        System.Windows.Forms.Button btPrintOnEft;
         System.Windows.Forms.CheckBox cbLog;
 		System.Windows.Forms.Button btApps;
 		System.Windows.Forms.Button btTransactResults;
@@ -53,7 +53,7 @@ namespace JalriRel
         System.Windows.Forms.CheckBox cbMasterECR;
         System.Windows.Forms.Button btIFSF;
         System.Windows.Forms.Button btPaymit;
-        System.Windows.Forms.ListBox lbDeviceDispay;
+        System.Windows.Forms.ListBox lbDeviceDisplay;
 
         int    listCount = 0;
 		bool   bAutoCommit;
@@ -90,7 +90,7 @@ namespace JalriRel
             this.label5 = new System.Windows.Forms.Label();
             this.tbCash = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
-            this.tbCassier = new System.Windows.Forms.TextBox();
+            this.tbCashier = new System.Windows.Forms.TextBox();
             this.cbLang = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -115,14 +115,14 @@ namespace JalriRel
             this.btTransaction = new System.Windows.Forms.Button();
             this.tbPartCommit = new System.Windows.Forms.TextBox();
             this.btOptions = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btPrintOnEft = new System.Windows.Forms.Button();
             this.cbLog = new System.Windows.Forms.CheckBox();
             this.lbError = new System.Windows.Forms.Label();
             this.btDeviceControl = new System.Windows.Forms.Button();
             this.btConnect = new System.Windows.Forms.Button();
             this.btIFSF = new System.Windows.Forms.Button();
             this.btPaymit = new System.Windows.Forms.Button();
-            this.lbDeviceDispay = new System.Windows.Forms.ListBox();
+            this.lbDeviceDisplay = new System.Windows.Forms.ListBox();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.gbTransaction.SuspendLayout();
@@ -266,15 +266,15 @@ namespace JalriRel
             this.label6.TabIndex = 15;
             this.label6.Text = "Cashier:";
             // 
-            // tbCassier
+            // tbCashier
             // 
-            this.tbCassier.Location = new System.Drawing.Point(68, 58);
-            this.tbCassier.Name = "tbCassier";
-            this.tbCassier.Size = new System.Drawing.Size(67, 20);
-            this.tbCassier.TabIndex = 16;
-            this.tbCassier.Text = "1";
-            this.tbCassier.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tbCassier.TextChanged += new System.EventHandler(this.tbCassier_TextChanged);
+            this.tbCashier.Location = new System.Drawing.Point(68, 58);
+            this.tbCashier.Name = "tbCashier";
+            this.tbCashier.Size = new System.Drawing.Size(67, 20);
+            this.tbCashier.TabIndex = 16;
+            this.tbCashier.Text = "1";
+            this.tbCashier.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbCashier.TextChanged += new System.EventHandler(this.tbCashier_TextChanged);
             // 
             // cbLang
             // 
@@ -338,7 +338,7 @@ namespace JalriRel
             this.groupBox2.Controls.Add(this.btStatusReq);
             this.groupBox2.Controls.Add(this.btnClose);
             this.groupBox2.Controls.Add(this.label6);
-            this.groupBox2.Controls.Add(this.tbCassier);
+            this.groupBox2.Controls.Add(this.tbCashier);
             this.groupBox2.Location = new System.Drawing.Point(10, 1);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(149, 263);
@@ -580,15 +580,15 @@ namespace JalriRel
             this.btOptions.UseVisualStyleBackColor = true;
             this.btOptions.Click += new System.EventHandler(this.btOptions_Click);
             // 
-            // button1
+            // btPrintOnEft
             // 
-            this.button1.Location = new System.Drawing.Point(282, 279);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(96, 23);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "Print on EFT ... ...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btPrintOnEft.Location = new System.Drawing.Point(282, 279);
+            this.btPrintOnEft.Name = "btPrintOnEft";
+            this.btPrintOnEft.Size = new System.Drawing.Size(96, 23);
+            this.btPrintOnEft.TabIndex = 19;
+            this.btPrintOnEft.Text = "Print on EFT ... ...";
+            this.btPrintOnEft.UseVisualStyleBackColor = true;
+            this.btPrintOnEft.Click += new System.EventHandler(this.button1_Click);
             // 
             // cbLog
             // 
@@ -655,22 +655,22 @@ namespace JalriRel
             this.btPaymit.UseVisualStyleBackColor = true;
             this.btPaymit.Click += new System.EventHandler(this.btPaymit_Click);
             // 
-            // lbDeviceDispay
+            // lbDeviceDisplay
             // 
-            this.lbDeviceDispay.BackColor = System.Drawing.Color.Yellow;
-            this.lbDeviceDispay.FormattingEnabled = true;
-            this.lbDeviceDispay.Location = new System.Drawing.Point(330, 32);
-            this.lbDeviceDispay.Name = "lbDeviceDispay";
-            this.lbDeviceDispay.Size = new System.Drawing.Size(150, 56);
-            this.lbDeviceDispay.TabIndex = 33;
-            this.lbDeviceDispay.Visible = false;
+            this.lbDeviceDisplay.BackColor = System.Drawing.Color.Yellow;
+            this.lbDeviceDisplay.FormattingEnabled = true;
+            this.lbDeviceDisplay.Location = new System.Drawing.Point(330, 32);
+            this.lbDeviceDisplay.Name = "lbDeviceDisplay";
+            this.lbDeviceDisplay.Size = new System.Drawing.Size(150, 56);
+            this.lbDeviceDisplay.TabIndex = 33;
+            this.lbDeviceDisplay.Visible = false;
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(497, 614);
-            this.Controls.Add(this.lbDeviceDispay);
+            this.Controls.Add(this.lbDeviceDisplay);
             this.Controls.Add(this.btConnect);
             this.Controls.Add(this.cbLog);
             this.Controls.Add(this.gbTransaction);
@@ -680,7 +680,7 @@ namespace JalriRel
             this.Controls.Add(this.btOptions);
             this.Controls.Add(this.btPaymit);
             this.Controls.Add(this.btDeviceControl);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btPrintOnEft);
             this.Controls.Add(this.btIFSF);
             this.Controls.Add(this.btComfortPay);
             this.Controls.Add(this.lbOut);
@@ -745,7 +745,7 @@ namespace JalriRel
             tbCash.Text                 = Globals.EcrId;
             // initialize Cashier
             Globals.Cashier             = 1;
-            tbCassier.Text              = Globals.Cashier.ToString();
+            tbCashier.Text              = Globals.Cashier.ToString();
             // Create EFT object
             CreateEft();
         }
@@ -843,14 +843,14 @@ namespace JalriRel
             // Code 0 shows the message one line per '\n' segment, code 1 hides the display, and
             // other codes leave it unchanged. Every code is still passed on to Globals.
             if (deviceMsgCode == 0) {
-                lbDeviceDispay.Visible = true;
-                lbDeviceDispay.Items.Clear();
+                lbDeviceDisplay.Visible = true;
+                lbDeviceDisplay.Items.Clear();
                 string[] words = deviceMsg.Split('\n');
                 foreach ( string word in words )
-                    lbDeviceDispay.Items.Add(word);
+                    lbDeviceDisplay.Items.Add(word);
             }
             else if ( deviceMsgCode == 1 )
-                lbDeviceDispay.Visible = false;
+                lbDeviceDisplay.Visible = false;
             Globals.OnDeviceMsgEventHandler(deviceMsgCode, deviceMsg);
         }
 
@@ -1269,10 +1269,10 @@ namespace JalriRel
             Globals.EcrId = tbCash.Text;
         }
 
-        private void tbCassier_TextChanged(object sender, System.EventArgs e) {
+        private void tbCashier_TextChanged(object sender, System.EventArgs e) {
             try {
                 // Text that does not parse keeps the last valid cashier number.
-                Globals.Cashier = System.Convert.ToInt32(tbCassier.Text);
+                Globals.Cashier = System.Convert.ToInt32(tbCashier.Text);
             }
             catch {}
         }

@@ -51,7 +51,7 @@ namespace JalriRel {
             this.checkBox10 = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
             this.tbNAutoMode = new System.Windows.Forms.TextBox();
-            this.bgAutoMode = new System.Windows.Forms.GroupBox();
+            this.gbAutoMode = new System.Windows.Forms.GroupBox();
             this.checkBox16 = new System.Windows.Forms.CheckBox();
             this.checkBox15 = new System.Windows.Forms.CheckBox();
             this.tbDT1 = new System.Windows.Forms.TextBox();
@@ -66,7 +66,7 @@ namespace JalriRel {
             this.cbCommitRequired = new System.Windows.Forms.CheckBox();
             this.checkBox17 = new System.Windows.Forms.CheckBox();
             this.groupBox1.SuspendLayout();
-            this.bgAutoMode.SuspendLayout();
+            this.gbAutoMode.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -381,33 +381,33 @@ namespace JalriRel {
             this.tbNAutoMode.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.tbNAutoMode.TextChanged += new System.EventHandler(this.tbNAutoMode_TextChanged);
             // 
-            // bgAutoMode
+            // gbAutoMode
             // 
-            this.bgAutoMode.Controls.Add(this.tbNAutoMode);
-            this.bgAutoMode.Controls.Add(this.label4);
-            this.bgAutoMode.Controls.Add(this.checkBox10);
-            this.bgAutoMode.Controls.Add(this.checkBox9);
-            this.bgAutoMode.Controls.Add(this.checkBox8);
-            this.bgAutoMode.Controls.Add(this.checkBox7);
-            this.bgAutoMode.Controls.Add(this.checkBox6);
-            this.bgAutoMode.Controls.Add(this.checkBox5);
-            this.bgAutoMode.Controls.Add(this.checkBox4);
-            this.bgAutoMode.Controls.Add(this.checkBox3);
-            this.bgAutoMode.Controls.Add(this.checkBox17);
-            this.bgAutoMode.Controls.Add(this.checkBox16);
-            this.bgAutoMode.Controls.Add(this.checkBox15);
-            this.bgAutoMode.Controls.Add(this.checkBox14);
-            this.bgAutoMode.Controls.Add(this.checkBox13);
-            this.bgAutoMode.Controls.Add(this.checkBox12);
-            this.bgAutoMode.Controls.Add(this.checkBox11);
-            this.bgAutoMode.Controls.Add(this.checkBox2);
-            this.bgAutoMode.Controls.Add(this.checkBox1);
-            this.bgAutoMode.Location = new System.Drawing.Point(7, 139);
-            this.bgAutoMode.Name = "bgAutoMode";
-            this.bgAutoMode.Size = new System.Drawing.Size(261, 313);
-            this.bgAutoMode.TabIndex = 3;
-            this.bgAutoMode.TabStop = false;
-            this.bgAutoMode.Text = "Auto Mode";
+            this.gbAutoMode.Controls.Add(this.tbNAutoMode);
+            this.gbAutoMode.Controls.Add(this.label4);
+            this.gbAutoMode.Controls.Add(this.checkBox10);
+            this.gbAutoMode.Controls.Add(this.checkBox9);
+            this.gbAutoMode.Controls.Add(this.checkBox8);
+            this.gbAutoMode.Controls.Add(this.checkBox7);
+            this.gbAutoMode.Controls.Add(this.checkBox6);
+            this.gbAutoMode.Controls.Add(this.checkBox5);
+            this.gbAutoMode.Controls.Add(this.checkBox4);
+            this.gbAutoMode.Controls.Add(this.checkBox3);
+            this.gbAutoMode.Controls.Add(this.checkBox17);
+            this.gbAutoMode.Controls.Add(this.checkBox16);
+            this.gbAutoMode.Controls.Add(this.checkBox15);
+            this.gbAutoMode.Controls.Add(this.checkBox14);
+            this.gbAutoMode.Controls.Add(this.checkBox13);
+            this.gbAutoMode.Controls.Add(this.checkBox12);
+            this.gbAutoMode.Controls.Add(this.checkBox11);
+            this.gbAutoMode.Controls.Add(this.checkBox2);
+            this.gbAutoMode.Controls.Add(this.checkBox1);
+            this.gbAutoMode.Location = new System.Drawing.Point(7, 139);
+            this.gbAutoMode.Name = "gbAutoMode";
+            this.gbAutoMode.Size = new System.Drawing.Size(261, 313);
+            this.gbAutoMode.TabIndex = 3;
+            this.gbAutoMode.TabStop = false;
+            this.gbAutoMode.Text = "Auto Mode";
             // 
             // checkBox16
             // 
@@ -562,7 +562,7 @@ namespace JalriRel {
             this.Controls.Add(this.label7);
             this.Controls.Add(this.cbLanguage);
             this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.bgAutoMode);
+            this.Controls.Add(this.gbAutoMode);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.tbDriverAddress);
             this.Controls.Add(this.label1);
@@ -572,8 +572,8 @@ namespace JalriRel {
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OptionsForm_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.bgAutoMode.ResumeLayout(false);
-            this.bgAutoMode.PerformLayout();
+            this.gbAutoMode.ResumeLayout(false);
+            this.gbAutoMode.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.ResumeLayout(false);
@@ -610,7 +610,7 @@ namespace JalriRel {
         private System.Windows.Forms.CheckBox checkBox10;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox tbNAutoMode;
-        private System.Windows.Forms.GroupBox bgAutoMode;
+        private System.Windows.Forms.GroupBox gbAutoMode;
         private System.Windows.Forms.CheckBox checkBox15;
         private System.Windows.Forms.TextBox tbDT1;
         private System.Windows.Forms.TextBox tbDT2;

@@ -9,7 +9,7 @@ namespace JalriRel
         /// Guards against re-entry: filling the text box checks boxes, and checking boxes rewrites
         /// the text box. Without it each handler would retrigger the other.
         /// </summary>
-        bool autoModeChangeing;
+        bool autoModeChanging;
 
         public OptionsForm()
         {
@@ -144,24 +144,24 @@ namespace JalriRel
 
         private void tbNAutoMode_TextChanged(object sender, EventArgs e)
         {
-            if (autoModeChangeing){
+            if (autoModeChanging){
                 return;
             }
-            autoModeChangeing = true;
+            autoModeChanging = true;
 
             // If the text does not parse, the check boxes and Globals.AutoMode stay unchanged.
             int num = 0;
             try{
                 num = Convert.ToInt32(tbNAutoMode.Text);
             } catch{
-                autoModeChangeing = false;
+                autoModeChanging = false;
                 return;
             }
 
             // Setting Checked here fires automode_CheckedChanged, which returns because of the
             // guard. Bits that have no check box stay in Globals.AutoMode. The next check box
             // click drops them.
-            foreach (var ctrl in bgAutoMode.Controls){
+            foreach (var ctrl in gbAutoMode.Controls){
                 if (ctrl.GetType().Name == "CheckBox"){
                     int n = 0;
                     try{
@@ -178,19 +178,19 @@ namespace JalriRel
             }
             Globals.AutoMode = num;
 
-            autoModeChangeing = false;
+            autoModeChanging = false;
         }
 
         private void CalcNumericAutomode()
         {
-            if (autoModeChangeing){
+            if (autoModeChanging){
                 return;
             }
-            autoModeChangeing = true;
+            autoModeChanging = true;
 
             int num = 0;
 
-            foreach (var ctrl in bgAutoMode.Controls)
+            foreach (var ctrl in gbAutoMode.Controls)
             {
                 if (ctrl.GetType().Name == "CheckBox" && ((CheckBox)ctrl).Checked)
                 {
@@ -208,7 +208,7 @@ namespace JalriRel
             tbNAutoMode.Text = num.ToString();
             Globals.AutoMode = num;
 
-            autoModeChangeing = false;
+            autoModeChanging = false;
         }
 
         private void tbDT1_TextChanged(object sender, EventArgs e)

@@ -8,7 +8,7 @@ namespace JalriRel
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button btInit;
         private System.Windows.Forms.Button btAbort;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btGetConsumerData;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox tbAID;
         private System.Windows.Forms.TextBox tbDevice;
@@ -75,7 +75,7 @@ namespace JalriRel
         {
             this.btInit = new System.Windows.Forms.Button();
             this.btAbort = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btGetConsumerData = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.tbAID = new System.Windows.Forms.TextBox();
             this.tbDevice = new System.Windows.Forms.TextBox();
@@ -146,15 +146,15 @@ namespace JalriRel
             this.btAbort.UseVisualStyleBackColor = true;
             this.btAbort.Click += new System.EventHandler(this.btAbort_Click);
             // 
-            // button1
+            // btGetConsumerData
             // 
-            this.button1.Location = new System.Drawing.Point(213, 80);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(119, 23);
-            this.button1.TabIndex = 27;
-            this.button1.Text = "getConsumerData";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.btGetConsumerData_Click);
+            this.btGetConsumerData.Location = new System.Drawing.Point(213, 80);
+            this.btGetConsumerData.Name = "btGetConsumerData";
+            this.btGetConsumerData.Size = new System.Drawing.Size(119, 23);
+            this.btGetConsumerData.TabIndex = 27;
+            this.btGetConsumerData.Text = "getConsumerData";
+            this.btGetConsumerData.UseVisualStyleBackColor = true;
+            this.btGetConsumerData.Click += new System.EventHandler(this.btGetConsumerData_Click);
             // 
             // label3
             // 
@@ -585,7 +585,7 @@ namespace JalriRel
             this.Controls.Add(this.label4);
             this.Controls.Add(this.tbAID);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btGetConsumerData);
             this.Controls.Add(this.btAbort);
             this.Controls.Add(this.btInit);
             this.Name = "PaymitForm";

@@ -133,7 +133,7 @@ namespace JalriRel.Tests
 
         Form OpenPrint(string text)
         {
-            Click(Main, "button1");
+            Click(Main, "btPrintOnEft");
             Form print = Globals.frmPrintOnEFT;
             string file = Path.GetTempFileName();
             File.WriteAllText(file, text);

@@ -73,7 +73,7 @@ namespace JalriRel.Tests
             SetText(Main, "tbCurr", "EUR");
             SetText(Main, "tbAmount", "450");
             Click(Main, "btTransaction");
-            ListBox display = Get<ListBox>(Main, "lbDeviceDispay");
+            ListBox display = Get<ListBox>(Main, "lbDeviceDisplay");
             WaitFor(() => display.Visible);
             Assert.Equal("EUR 4.50", display.Items[0]);
             WaitFor(() => Label("lbReaderStatus") == "loaded");
@@ -142,8 +142,8 @@ namespace JalriRel.Tests
         {
             SetText(Main, "tbDeviceId", "7");
             SetText(Main, "tbCash", "1234");
-            SetText(Main, "tbCassier", "5");
-            SetText(Main, "tbCassier", "5x");
+            SetText(Main, "tbCashier", "5");
+            SetText(Main, "tbCashier", "5x");
             Get<ComboBox>(Main, "cbLang").SelectedItem = "fr";
             Check(Main, "cbMasterECR", true);
             Assert.Equal("7", Globals.eft.DeviceId);

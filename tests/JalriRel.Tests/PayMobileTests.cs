@@ -44,7 +44,7 @@ namespace JalriRel.Tests
             WaitForReplies(form, 1);
             Assert.Equal("<- 0435Version=1;AID=A000000157449A;Function=01;ErrorCode=00", Requests(form)[1]);
 
-            Click(form, "button1");
+            Click(form, "btGetConsumerData");
             WaitForReplies(form, 4);
             Assert.Equal(new object[] { "COFFEE10", "CAKE5" }, Coupons(form).Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells[0].Value));
 
@@ -69,7 +69,7 @@ namespace JalriRel.Tests
         public void NoLoyaltySendsTheCouponsNotDeletedThenTheSale()
         {
             Form form = OpenPayMobile();
-            Click(form, "button1");
+            Click(form, "btGetConsumerData");
             WaitForReplies(form, 3);
             DataGridView grid = Coupons(form);
             grid.Rows[0].Cells[1].Value = "300";

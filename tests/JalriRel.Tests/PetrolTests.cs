@@ -51,7 +51,7 @@ namespace JalriRel.Tests
         {
             Form petrol = OpenPetrol();
             Label info = Get<Label>(petrol, "lbInfo");
-            ListBox display = Get<ListBox>(Main, "lbDeviceDispay");
+            ListBox display = Get<ListBox>(Main, "lbDeviceDisplay");
             Connect();
             Click(petrol, "btOpenDialog");
             Assert.Equal("DeviceControl (10, 1) running", info.Text);
