@@ -23,7 +23,7 @@ namespace JalriRel
         public static string TransactionType = "debit";
         public static int TransactionOptions;
 		public static int SuppressReceiptOnTrm;
-		public static int InstalmentECRId;
+		public static int NbrInstalments;
 
         public enum ECRSeqCounterModeE
         {

@@ -1122,7 +1122,7 @@ namespace JalriRel
             if ( Globals.TransactionType == "referral" )
                 Globals.eft.AuthCode            = Globals.authCode;
 
-            Globals.eft.NbrInstalments          = Globals.InstalmentECRId;
+            Globals.eft.NbrInstalments          = Globals.NbrInstalments;
             Globals.eft.EcrSeqCounter           = Globals.EcrSeqCounter;
             Globals.eft.AccountIndex            = Globals.AccountIndex;
             Globals.eft.AddMerchantData         = Globals.AddMerchantData;

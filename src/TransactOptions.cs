@@ -127,7 +127,7 @@ namespace JalriRel
         }
         private void cbInstalment_CheckedChanged(object sender, EventArgs e)
         {
-            Globals.InstalmentECRId = cbInstalment.Checked ? 1 : 0;
+            Globals.NbrInstalments = cbInstalment.Checked ? 1 : 0;
         }
 
         private void cbPartialApproval_CheckedChanged(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace JalriRel.Tests
             Globals.frmApps = null;
             Globals.TransactionType = "debit";
             Globals.TransactionOptions = 0;
-            Globals.InstalmentECRId = 0;
+            Globals.NbrInstalments = 0;
             Globals.SuppressReceiptOnTrm = 0;
             Globals.ECRSeqCounterMode = Globals.ECRSeqCounterModeE.none;
             Globals._CommitRequired = 1;
