@@ -273,10 +273,9 @@ namespace JalriRel
             {
                 amt = amt / 10;
             }
-            string s;
-            s = "F" + amtexp;
+            string s = "F" + amtexp;
             lbForeignAmount.Text = Globals.eft.DccCurrency + " " + amt.ToString(s);
-            double rate = Convert.ToInt64(Globals.eft.DccExrate);
+            double rate = Globals.eft.DccExrate;
             int rateexp = Globals.eft.DccExrateExp;
             for (int i = rateexp; i > 0; i--)
             {

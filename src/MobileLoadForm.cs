@@ -49,9 +49,7 @@ namespace JalriRel
             cbService.Items.Clear();
             if (Globals.eft.DeviceControlResult == 0x0)
             {
-                string str = Globals.eft.DeviceControlData;
-
-                string[]appItems = str.Split(';');
+                string[] appItems = Globals.eft.DeviceControlData.Split(';');
                 foreach(string si in appItems)
                 {
                     string[] item = si.Split(',');
@@ -98,10 +96,10 @@ namespace JalriRel
 
         private void cbService_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string temp = (string)cbService.SelectedItem;
-            if (temp != null)
+            string selected = (string)cbService.SelectedItem;
+            if (selected != null)
             {
-                TopupIssuerName = (string)cbService.SelectedItem;
+                TopupIssuerName = selected;
             }
         }
 
@@ -110,10 +108,10 @@ namespace JalriRel
         /// </summary>
         private void cbService_TextChanged(object sender, EventArgs e)
         {
-            string temp = (string)cbService.SelectedItem;
-            if (temp != null)
+            string selected = (string)cbService.SelectedItem;
+            if (selected != null)
             {
-                TopupIssuerName = (string)cbService.SelectedItem;
+                TopupIssuerName = selected;
             }
         }
     }

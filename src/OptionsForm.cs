@@ -215,8 +215,7 @@ namespace JalriRel
         {
             try
             {
-                int num = Convert.ToInt32(tbDT1.Text);
-                Globals.eft.DisplayText1 = num;
+                Globals.eft.DisplayText1 = Convert.ToInt32(tbDT1.Text);
             }
             catch
             {
@@ -227,8 +226,7 @@ namespace JalriRel
         {
             try
             {
-                int num = Convert.ToInt32(tbDT2.Text);
-                Globals.eft.DisplayText2 = num;
+                Globals.eft.DisplayText2 = Convert.ToInt32(tbDT2.Text);
             }
             catch
             {
@@ -244,8 +242,7 @@ namespace JalriRel
         {
             try
             {
-                int num = Convert.ToInt32(tbTrxTimeout.Text);
-                Globals.eft.TrxTimeout = num;
+                Globals.eft.TrxTimeout = Convert.ToInt32(tbTrxTimeout.Text);
             }
             catch
             {

@@ -146,9 +146,7 @@ namespace JalriRel
                                     {
                                         paymitConsumerData.CouponName = dgwCoupons.Rows[i].Cells[0].Value.ToString();
                                         paymitConsumerData.Curr = dgwCoupons.Rows[i].Cells[2].Value.ToString();
-                                        String s;
-                                        s = dgwCoupons.Rows[i].Cells[1].Value.ToString();
-                                        paymitConsumerData.Amount = Convert.ToInt32(s.Trim());
+                                        paymitConsumerData.Amount = Convert.ToInt32(dgwCoupons.Rows[i].Cells[1].Value.ToString().Trim());
                                         paymitConsumerData.CouponReason = Convert.ToString(dgwCoupons.Rows[i].Cells[3].Value);
                                     }
                                 }
@@ -204,7 +202,7 @@ namespace JalriRel
                         else
                         {
                             // output coupons and amounts
-                            tbLoyaltyData.Text = Globals.eft.LoyaltyData + "\nCoupons: " + (LoyaltyCouponCount).ToString();
+                            tbLoyaltyData.Text = Globals.eft.LoyaltyData + "\nCoupons: " + LoyaltyCouponCount.ToString();
 
                             // set values for request to bring all coupons
                             paymitConsumerData = new PaymitCValue();
