@@ -1180,10 +1180,10 @@ namespace JalriRel
                 Display ("*** error: "+res+" \"" + Globals.eft.ExceptionMessage + "\"");
         }
 
-        public int DeviceControlRequest (int nDispCnt, int nDispArg)
+        public int DeviceControlRequest (int controlClass, int command)
         {
-            Display (String.Format ("DeviceControl ({0}, {1}) ...", nDispCnt, nDispArg));
-            int res = Globals.eft.DeviceControl ( nDispCnt, nDispArg );
+            Display (String.Format ("DeviceControl ({0}, {1}) ...", controlClass, command));
+            int res = Globals.eft.DeviceControl ( controlClass, command );
             // Returns the driver's nonzero code unchanged after logging it, otherwise 0.
             if ( res != 0 ) {
                 Display("*** error: " + res+" \"" + Globals.eft.ExceptionMessage + "\"");

@@ -139,10 +139,10 @@ namespace JalriRel
         /// error above zero. A successful result arrives later through OnCommandCompleteHandler
         /// with complCommand 8.
         /// </summary>
-        private void DeviceControlRequest(int control, int action)
+        private void DeviceControlRequest(int controlClass, int command)
         {
-            lbInfo.Text = String.Format("DeviceControl ({0}, {1}) running", control, action);
-            int eftError = Globals.frmMain.DeviceControlRequest(control, action);
+            lbInfo.Text = String.Format("DeviceControl ({0}, {1}) running", controlClass, command);
+            int eftError = Globals.frmMain.DeviceControlRequest(controlClass, command);
             if (eftError > 0)
                 lbInfo.Text = String.Format("Error {0}: {1}", eftError, ExceptionCodes.ErrorText(eftError, 0));
         }

@@ -210,16 +210,16 @@ namespace JalriRel
                     // to the terminal.
                     if (finfo.Exists)
                     {
-                        using (StreamReader stmReadr = new StreamReader(tbFileName.Text))
+                        using (StreamReader reader = new StreamReader(tbFileName.Text))
                         {
-                            string l;
+                            string line;
 
                             // reads all lines of a PrintFile
-                            while ((l = stmReadr.ReadLine()) != null)
+                            while ((line = reader.ReadLine()) != null)
                             {
                                 // ReadLine strips the line break, so it is added back: the lines
                                 // "ab" and "cd" are sent as "ab\ncd\n".
-                                text += l + "\n";
+                                text += line + "\n";
                             }
                         }
                     }
