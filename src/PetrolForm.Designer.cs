@@ -512,8 +512,8 @@ namespace JalriRel
             this.Controls.Add(this.lbInfo);
             this.Name = "PetrolForm";
             this.Text = "PetrolForm";
-            this.Load += new System.EventHandler(this.IFSFForm_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.IFSFForm_FormClosed);
+            this.Load += new System.EventHandler(this.PetrolForm_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PetrolForm_FormClosed);
             this.gbCardInfo.ResumeLayout(false);
             this.gbCardInfo.PerformLayout();
             this.groupBox1.ResumeLayout(false);

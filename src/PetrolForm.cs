@@ -11,7 +11,7 @@ namespace JalriRel
             InitializeComponent();
         }
 
-        private void IFSFForm_Load(object sender, EventArgs e)
+        private void PetrolForm_Load(object sender, EventArgs e)
         {
         }
 
@@ -129,7 +129,7 @@ namespace JalriRel
         /// Clears the global reference so the rest of the program stops routing terminal callbacks
         /// to this closed form.
         /// </summary>
-        private void IFSFForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void PetrolForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Globals.frmIFSF = null;
         }
