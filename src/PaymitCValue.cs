@@ -25,15 +25,15 @@ namespace JalriRel
             /// </summary>
             Abort,
             /// <summary>
-            /// Cupon redeem specific function which returns a single coupon
+            /// Coupon redeem specific function which returns a single coupon
             /// </summary>
             RetrieveCouponItem,
             /// <summary>
-            /// Cupon redeem specific function which return all vailable coupons
+            /// Coupon redeem specific function which return all available coupons
             /// </summary>
             OpenCouponList,
             /// <summary>
-            /// Cupon redeem specific function which confirm or rejects the selected coupon
+            /// Coupon redeem specific function which confirm or rejects the selected coupon
             /// </summary>
             AddCouponItem,
 
@@ -61,7 +61,7 @@ namespace JalriRel
 
         public Functions function;
 
-        //### Cupon Redeem ############################################
+        //### Coupon Redeem ############################################
         public String CouponName = "";      // Used for RetrieveCouponItem, OpenCouponList, AddCouponItem
         public String CouponReason = "";    //  Used for CouponRejectReason
         public int CouponsCount;

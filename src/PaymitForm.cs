@@ -193,8 +193,8 @@ namespace JalriRel
                         // after Loyalty request of first phase - update list of coupons and start second phase
                         dgwCoupons.Rows.Clear();
                         gbStartTrx.Enabled = false;
-                        Int32 LoyaltyCouponCount = Globals.eft.LoyaltyCouponCount;
-                        if (LoyaltyCouponCount == 0)
+                        Int32 loyaltyCouponCount = Globals.eft.LoyaltyCouponCount;
+                        if (loyaltyCouponCount == 0)
                         {
                             // no coupons
                             tbLoyaltyData.Text = Globals.eft.LoyaltyData;
@@ -202,7 +202,7 @@ namespace JalriRel
                         else
                         {
                             // output coupons and amounts
-                            tbLoyaltyData.Text = Globals.eft.LoyaltyData + "\nCoupons: " + LoyaltyCouponCount.ToString();
+                            tbLoyaltyData.Text = Globals.eft.LoyaltyData + "\nCoupons: " + loyaltyCouponCount.ToString();
 
                             // set values for request to bring all coupons
                             paymitConsumerData = new PaymitCValue();
@@ -213,7 +213,7 @@ namespace JalriRel
                             paymitConsumerData.TimeOut = tbTimeout.Text;
                             // The retrieval loop stops after this many coupons. No consumer
                             // Request step comes first in this path.
-                            paymitConsumerData.CouponsCount = LoyaltyCouponCount;
+                            paymitConsumerData.CouponsCount = loyaltyCouponCount;
                             paymitConsumerData.function = PaymitCValue.Functions.RetrieveCouponItem;
                             String s = paymitConsumerData.GetPaymitString();
                             Globals.eft.DeviceAccessData = s;
