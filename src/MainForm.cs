@@ -588,7 +588,7 @@ namespace JalriRel
             this.btPrintOnEft.TabIndex = 19;
             this.btPrintOnEft.Text = "Print on EFT ... ...";
             this.btPrintOnEft.UseVisualStyleBackColor = true;
-            this.btPrintOnEft.Click += new System.EventHandler(this.button1_Click);
+            this.btPrintOnEft.Click += new System.EventHandler(this.btPrintOnEft_Click);
             // 
             // cbLog
             // 
@@ -1197,7 +1197,7 @@ namespace JalriRel
             Globals.eft.Language = (string)cbLang.SelectedItem;
         }
 
-        private void button1_Click(object sender, System.EventArgs e) {
+        private void btPrintOnEft_Click(object sender, System.EventArgs e) {
             Globals.PrintOnEFTShow(btComfortPay.Left, btComfortPay.Top);
         }
 
